@@ -27,6 +27,8 @@ public class MainMenu : BaseMenu
 
         OnChangeCoins(Upgrade.GetCoins());
         Upgrade.onChangeCoins += OnChangeCoins;
+        EtceteraAndroidManager.promptFinishedWithTextEvent += PromptFinishedWithTextEvent;
+        EtceteraAndroidManager.promptCancelledEvent += PromptCancelledEvent;
 
         OnFBChangeState(Singleton<RequestsServer>.Instance.state);
 
@@ -98,6 +100,8 @@ public class MainMenu : BaseMenu
     public void OnDestroy()
     {
         Upgrade.onChangeCoins -= OnChangeCoins;
+        EtceteraAndroidManager.promptFinishedWithTextEvent -= PromptFinishedWithTextEvent;
+        EtceteraAndroidManager.promptCancelledEvent -= PromptCancelledEvent;
     }
 
     protected void OnChangeCoins(int value)

@@ -15,7 +15,7 @@ public class MelriRo_Purchase : AM_Purchase
 	public static void BuyItem(MelriRo_ITEM item, Action<bool, int> callback)
 	{
 		Debug.Log("product=" + item);
-		MelriRo_Purchase.purchaseCallback = callback;
+		MelriRo_Purchase.purchaseCallback = (success, index) => callback(success, (int)item);
 		PAI_ADV.pay(MelriRo_Purchase.getPayId(item));
 	}
 

@@ -29,6 +29,7 @@ public class PAI_ADV : MonoBehaviour
     Faillevel,
     Fail_buy
   };
+  public static class AD_TYPE { public const int AD = 0; }
   public static int TypeOfAdv = 0;
   public static WaitMenu _waitmenu;
 

@@ -1,0 +1,4 @@
+public enum AM_INIT_ERROR
+{
+	OK
+}

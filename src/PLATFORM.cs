@@ -1,0 +1,5 @@
+public enum PLATFORM
+{
+	ANDROID,
+	AMAZON
+}

@@ -1,0 +1,15 @@
+public class Singleton<T> where T : new()
+{
+	private static T _instance;
+
+	// Made on first use.
+	public static T Instance
+	{
+		get
+		{
+			if (_instance == null)
+				_instance = new T();
+			return _instance;
+		}
+	}
+}
