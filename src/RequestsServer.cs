@@ -49,6 +49,8 @@ public class RequestsServer : Singleton<RequestsServer>
 
 	public bool TwitterWallPost(string text, string picture, string link, Action<bool> callback)
 	{
+		if (state != STATE.ONLINE)
+			return false;
 		Twitter.instance.postStatusUpdate(text + " " + link, picture, callback);
 		return true;
 	}

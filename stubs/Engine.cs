@@ -322,7 +322,6 @@ namespace UnityEngine
 		{
 			GameObject clone = new GameObject(source.name);
 			clone.SetActive(source.activeSelf);
-			clone.kept = false;
 			if (parent != null) clone.transform.parent = parent;
 			Transform t = clone.transform;
 			t.position = source.transform.position;

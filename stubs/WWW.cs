@@ -9,7 +9,6 @@ namespace UnityEngine
 	public class WWW
 	{
 		readonly Task<string> request;
-		string _error;
 
 		public WWW(string url)
 		{
@@ -32,9 +31,8 @@ namespace UnityEngine
 		{
 			get
 			{
-				if (isDone && !request.IsCompletedSuccessfully && _error == null)
-					_error = request.Exception != null ? request.Exception.GetBaseException().Message : "cancelled";
-				return _error;
+				if (!isDone || request.IsCompletedSuccessfully) return null;
+				return request.Exception != null ? request.Exception.GetBaseException().Message : "timed out";
 			}
 		}
 
