@@ -64,7 +64,7 @@ public class Host
 	{
 		GameObject target = Find(objectName);
 		if (target == null) throw new Exception("No object " + objectName);
-		foreach (Component component in target.GetComponentsInChildren<Component>(true).Where(c => c.gameObject == target))
+		foreach (Component component in Components(target))
 		{
 			MethodInfo method = component.GetType().GetMethods().FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == (argument == null ? 0 : 1));
 			if (method == null) continue;
@@ -82,7 +82,13 @@ public class Host
 		if (type == typeof(string)) return text;
 		GameObject target = Find(text);
 		if (target == null) throw new Exception("No object " + text);
-		return target.GetComponentsInChildren<Component>(true).First(c => c.gameObject == target && type.IsInstanceOfType(c));
+		return Components(target).First(type.IsInstanceOfType);
+	}
+
+	// The object's own components, not its children's.
+	static IEnumerable<Component> Components(GameObject target)
+	{
+		return target.GetComponentsInChildren<Component>(true).Where(c => c.gameObject == target);
 	}
 
 	// The object of that name, an active one first.

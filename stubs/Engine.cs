@@ -60,7 +60,6 @@ namespace UnityEngine
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -192,14 +191,18 @@ namespace UnityEngine
 			}
 		}
 
+		static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
+
 		// Calls the named message method, public or not, declared here or in a base class.
 		internal void Send(string message)
 		{
-			for (Type type = GetType(); type != typeof(Behaviour); type = type.BaseType)
+			if (!messages.TryGetValue((GetType(), message), out MethodInfo method))
 			{
-				MethodInfo method = type.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-				if (method != null) { method.Invoke(this, null); return; }
+				for (Type type = GetType(); type != typeof(Behaviour) && method == null; type = type.BaseType)
+					method = type.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+				messages[(GetType(), message)] = method;
 			}
+			if (method != null) method.Invoke(this, null);
 		}
 	}
 
