@@ -21,11 +21,11 @@ public class LogoLoader : MonoBehaviour {
 
   // Use this for initialization
   public void Awake () {
-    if (Input.deviceOrientation == DeviceOrientation.LandscapeLeft || 
-        Input.deviceOrientation == DeviceOrientation.LandscapeRight)
-      Screen.orientation = ScreenOrientation.LandscapeLeft;
-    else
+    if (Input.deviceOrientation == DeviceOrientation.Portrait || 
+        Input.deviceOrientation == DeviceOrientation.PortraitUpsideDown)
       Screen.orientation = (ScreenOrientation)Input.deviceOrientation;
+    else
+      Screen.orientation = ScreenOrientation.LandscapeLeft;
 
     _curTexture = 0;
     renderer.material.mainTexture = logos[_curTexture];

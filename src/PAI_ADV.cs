@@ -200,7 +200,7 @@ public class PAI_ADV : MonoBehaviour
 
     }
 
-    for (int i = 0, imax = parent.transform.childCount; i < imax; ++i)
+    for (int i = 0, imax = parent.transform.childCount; result == null && i < imax; ++i)
     {
       GameObject child = FindGameObject(parent.transform.GetChild(i).gameObject, name);
 

@@ -27,7 +27,7 @@ public static class Review_MelriRo
       {
         if (number + 1 == MelriRo_Platform.review_level_numbers[i])
         {
-          _step = i + 1;
+          _step = i + 2;
           return true;
         }
       }
