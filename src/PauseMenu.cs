@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using PelteVik.P31Restkit;
+using Prime31;
 using UnityEngine.UI;
 
 public class PauseMenu : BaseMenu

@@ -38,9 +38,3 @@ namespace Prime31
 	}
 }
 
-// The REST kit's namespace: the game names it and uses nothing from it. A namespace reaches
-// another assembly only through a type in it.
-namespace PelteVik.P31Restkit
-{
-	internal static class Namespace { }
-}
