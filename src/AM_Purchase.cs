@@ -57,24 +57,24 @@ public class AM_Purchase : object
 			return AM_BUY_ERROR.WASNT_INIT;
 		}
 		AM_Purchase._purchaseResultCallback += callback;
-		string text = AM_Purchase._items[item];
+		string productId = AM_Purchase._items[item];
 		if (!string.IsNullOrEmpty(AM_Purchase._publicKey))
 		{
-			GoogleIAB.purchaseProduct(text);
+			GoogleIAB.purchaseProduct(productId);
 		}
 		else
 		{
-			AmazonIAP.initiatePurchaseRequest(text);
+			AmazonIAP.initiatePurchaseRequest(productId);
 		}
-		AM_Purchase._itemId = text;
+		AM_Purchase._itemId = productId;
 		return AM_BUY_ERROR.OK;
 	}
 
 	private static void purchaseSucceededEvent(GooglePurchase purchase)
 	{
 		Debug.Log("purchaseSucceededEvent: " + purchase.productId);
-		int num = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == purchase.productId);
-		if (num < 7 || (num >= 11 && num < 21))
+		int index = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == purchase.productId);
+		if (index < 7 || (index >= 11 && index < 21))
 		{
 			GoogleIAB.consumeProduct(purchase.productId);
 		}
@@ -82,7 +82,7 @@ public class AM_Purchase : object
 		{
 			if (AM_Purchase._purchaseResultCallback != null)
 			{
-				AM_Purchase._purchaseResultCallback(purchase.purchaseState == GooglePurchase.GooglePurchaseState.Purchased, num);
+				AM_Purchase._purchaseResultCallback(purchase.purchaseState == GooglePurchase.GooglePurchaseState.Purchased, index);
 			}
 			AM_Purchase._purchaseResultCallback = null;
 		}
@@ -96,8 +96,8 @@ public class AM_Purchase : object
 	private static void purchaseFailedEvent(string error)
 	{
 		Debug.Log("purchaseFailedEvent: " + error);
-		int num = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == AM_Purchase._itemId);
-		if (num < 7 || (num >= 11 && num < 21))
+		int index = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == AM_Purchase._itemId);
+		if (index < 7 || (index >= 11 && index < 21))
 		{
 			GoogleIAB.consumeProduct(AM_Purchase._itemId);
 		}
@@ -155,34 +155,34 @@ public class AM_Purchase : object
 		{
 			for (int i = 0; i < googlePurchase.Count; i++)
 			{
-				int num = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == googlePurchase[i].productId);
-				if (num > 0)
+				int index = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == googlePurchase[i].productId);
+				if (index > 0)
 				{
-					AM_Purchase._wasBought[num] = true;
+					AM_Purchase._wasBought[index] = true;
 				}
 			}
-			string[] array = new string[AM_Purchase._items.Length];
+			string[] prices = new string[AM_Purchase._items.Length];
 			foreach (GoogleSkuInfo current in googleSkuInfo)
 			{
 				for (int j = 0; j < AM_Purchase._items.Length; j++)
 				{
 					if (AM_Purchase._items[j] == current.productId)
 					{
-						string text = current.price.Replace("\u00A0", " ");
-						if (text.IndexOf("$") >= 0 || text.IndexOf("€") >= 0)
+						string price = current.price.Replace("\u00A0", " ");
+						if (price.IndexOf("$") >= 0 || price.IndexOf("€") >= 0)
 						{
-							array[j] = text;
+							prices[j] = price;
 						}
 						else
 						{
-							array[j] = new Regex("[0-9]+([\\.,][0-9]+)?", RegexOptions.IgnoreCase).Match(text).Value;
+							prices[j] = new Regex("[0-9]+([\\.,][0-9]+)?", RegexOptions.IgnoreCase).Match(price).Value;
 						}
 					}
 				}
 			}
 			if (AM_Purchase.productPricesReceived != null)
 			{
-				AM_Purchase.productPricesReceived(array);
+				AM_Purchase.productPricesReceived(prices);
 			}
 			if (AM_Purchase._initResultCallback != null)
 			{
@@ -233,20 +233,20 @@ public class AM_Purchase : object
 
 	private static void onPurchaseFailedEvent(string error)
 	{
-		int num = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == AM_Purchase._itemId);
+		int index = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == AM_Purchase._itemId);
 		if (AM_Purchase._purchaseResultCallback != null)
 		{
-			AM_Purchase._purchaseResultCallback(error == "Already Entitled", num);
+			AM_Purchase._purchaseResultCallback(error == "Already Entitled", index);
 		}
 		AM_Purchase._purchaseResultCallback = null;
 	}
 
 	private static void onPurchaseUpdatesResponseEvent(AmazonReceipt receipt)
 	{
-		int num = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == receipt.sku);
+		int index = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == receipt.sku);
 		if (AM_Purchase._purchaseResultCallback != null)
 		{
-			AM_Purchase._purchaseResultCallback(true, num);
+			AM_Purchase._purchaseResultCallback(true, index);
 		}
 		AM_Purchase._purchaseResultCallback = null;
 	}

@@ -22,18 +22,18 @@ public class AchievementsNewWindow : BaseMenu
 		// entry, and the back button calls this again for the next one.
 		this._achievement = MelriRo_Progress.newAchievements[0];
 		MelriRo_Progress.newAchievements.RemoveAt(0);
-		string[] array = AchievementDesc.list[this._achievement].description[(int)Localization_MelriRo.language].Split(new char[]
+		string[] texts = AchievementDesc.list[this._achievement].description[(int)Localization_MelriRo.language].Split(new char[]
 		{
 			'\n'
 		});
-		this.caption.text = array[0];
-		if (array.Length > 3)
+		this.caption.text = texts[0];
+		if (texts.Length > 3)
 		{
-			this.description.text = array[3] + "\n" + array[4];
+			this.description.text = texts[3] + "\n" + texts[4];
 		}
 		else
 		{
-			this.description.text = array[1] + "\n" + array[2];
+			this.description.text = texts[1] + "\n" + texts[2];
 		}
 		// Sprites are indexed by the same achievement id as AchievementDesc.list.
 		this.icon.sprite = this.achievementSprites[this._achievement];
@@ -71,15 +71,15 @@ public class AchievementsNewWindow : BaseMenu
 			// Captured locally so the callback records the achievement that was posted, even if
 			// Show has moved on.
 			ACHIEVEMENT achievement = (ACHIEVEMENT)this._achievement;
-			string[] array = AchievementDesc.list[this._achievement].description[(int)Localization_MelriRo.language].Split(new char[]
+			string[] texts = AchievementDesc.list[this._achievement].description[(int)Localization_MelriRo.language].Split(new char[]
 			{
 				'\n'
 			});
 			string text = LocalizedTexts.GetValue(TEXT_ID.SOCIAL_DONE);
-			text = text + " " + array[1];
-			if (!string.IsNullOrEmpty(array[2]))
+			text = text + " " + texts[1];
+			if (!string.IsNullOrEmpty(texts[2]))
 			{
-				text = text + " " + array[2];
+				text = text + " " + texts[2];
 			}
 			text += "\nin \"Zombie Harvest\"\n#zombieharvest";
 			// The button is disabled only if the request was started. Progress is recorded only
@@ -108,15 +108,15 @@ public class AchievementsNewWindow : BaseMenu
 		else
 		{
 			ACHIEVEMENT achievement = (ACHIEVEMENT)this._achievement;
-			string[] array = AchievementDesc.list[this._achievement].description[(int)Localization_MelriRo.language].Split(new char[]
+			string[] texts = AchievementDesc.list[this._achievement].description[(int)Localization_MelriRo.language].Split(new char[]
 			{
 				'\n'
 			});
 			string text = LocalizedTexts.GetValue(TEXT_ID.SOCIAL_DONE);
-			text = text + " " + array[1];
-			if (!string.IsNullOrEmpty(array[2]))
+			text = text + " " + texts[1];
+			if (!string.IsNullOrEmpty(texts[2]))
 			{
-				text = text + " " + array[2];
+				text = text + " " + texts[2];
 			}
 			text += "\n#ZombieHarvest";
 			// Unlike Facebook, the image is passed as a bare file name without social_link[2].

@@ -35,11 +35,11 @@ public class LogoLoader : MonoBehaviour {
     else { _time = fadeTime + displayTime; renderer.material.color = new Color(0.5f, 0.5f, 0.5f, 1.0f); }
     ortoCamera.backgroundColor = colors[_curTexture];
 
-    int sc = Mathf.Min(Screen.width, Screen.height);
-    int zn = Mathf.Max(Screen.width, Screen.height);
+    int shortSide = Mathf.Min(Screen.width, Screen.height);
+    int longSide = Mathf.Max(Screen.width, Screen.height);
     // A 4:3 screen keeps its size, while 1136x640 gives 1024/1136*640/768≈0.75.
-    ortoCamera.orthographicSize *= 1024.0f / zn * sc / 768.0f;
-    if ((float)zn / sc > 1.35f) {
+    ortoCamera.orthographicSize *= 1024.0f / longSide * shortSide / 768.0f;
+    if ((float)longSide / shortSide > 1.35f) {
       chamoline.transform.position = -Vector3.up * 2.3f * (ortoCamera.orthographicSize / 3.2f);
       chamoline.transform.localScale *= ortoCamera.orthographicSize / 3.2f;
     }

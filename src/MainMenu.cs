@@ -106,9 +106,9 @@ public class MainMenu : BaseMenu
 
     protected void OnChangeCoins(int value)
     {
-        int altert = Upgrade.GetShopEnabledSpecCount(value) + Upgrade.GetShopEnabledPlantCount(value);
-        shopCount.transform.parent.gameObject.SetActive(altert > 0);
-        shopCount.text = altert.ToString();
+        int count = Upgrade.GetShopEnabledSpecCount(value) + Upgrade.GetShopEnabledPlantCount(value);
+        shopCount.transform.parent.gameObject.SetActive(count > 0);
+        shopCount.text = count.ToString();
     }
 
     public void EnterPromoCode()

@@ -52,17 +52,17 @@ public class ShopPlantsTab : MonoBehaviour
 			slot.icons[1].sprite = this.frontIconSprites[global::UnityEngine.Mathf.Max(level, 0)];
 			// True for locked or maxed (level 2 or more) plants. These cannot be bought, so the
 			// button and foldout are turned off.
-			bool unlockedFront = ((level < 0) || (level >= 2));
-			slot.back.sprite = this.backSprites[unlockedFront != false ? 1 : 0];
+			bool notForSale = ((level < 0) || (level >= 2));
+			slot.back.sprite = this.backSprites[notForSale != false ? 1 : 0];
 			int disableIndex = 0;
 			while (disableIndex < slot.toDisable.Length)
 			{
-				slot.toDisable[disableIndex].SetActive(!unlockedFront);
+				slot.toDisable[disableIndex].SetActive(!notForSale);
 				disableIndex++;
 			}
 			slot.soldOut.gameObject.SetActive(level >= 2);
-			((Selectable)slot.GetComponent<ButtonOnlyLeft>()).interactable = !unlockedFront;
-			slot.foldout.gameObject.SetActive(!unlockedFront);
+			((Selectable)slot.GetComponent<ButtonOnlyLeft>()).interactable = !notForSale;
+			slot.foldout.gameObject.SetActive(!notForSale);
 		}
 		// Only seven plants exist, so slots 7 and 8 are hidden. The slots array must hold at least
 		// nine entries.
