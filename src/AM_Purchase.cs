@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using UnityEngine;
 
-public class AM_Purchase : object
+public class AM_Purchase
 {
 	private static bool _wasInit;
 
@@ -24,11 +24,6 @@ public class AM_Purchase : object
 	private static bool[] _wasBought;
 
 	public static event Action<string[]> productPricesReceived;
-
-	public AM_Purchase() : base()
-	{
-		return;
-	}
 
 	public static AM_INIT_ERROR Init(Action<bool> callback)
 	{

@@ -22,10 +22,7 @@ public class AchievementsNewWindow : BaseMenu
 		// entry, and the back button calls this again for the next one.
 		this._achievement = MelriRo_Progress.newAchievements[0];
 		MelriRo_Progress.newAchievements.RemoveAt(0);
-		string[] texts = AchievementDesc.list[this._achievement].description[(int)Localization_MelriRo.language].Split(new char[]
-		{
-			'\n'
-		});
+		string[] texts = AchievementDesc.list[this._achievement].description[(int)Localization_MelriRo.language].Split('\n');
 		this.caption.text = texts[0];
 		if (texts.Length > 3)
 		{
@@ -71,10 +68,7 @@ public class AchievementsNewWindow : BaseMenu
 			// Captured locally so the callback records the achievement that was posted, even if
 			// Show has moved on.
 			ACHIEVEMENT achievement = (ACHIEVEMENT)this._achievement;
-			string[] texts = AchievementDesc.list[this._achievement].description[(int)Localization_MelriRo.language].Split(new char[]
-			{
-				'\n'
-			});
+			string[] texts = AchievementDesc.list[this._achievement].description[(int)Localization_MelriRo.language].Split('\n');
 			string text = LocalizedTexts.GetValue(TEXT_ID.SOCIAL_DONE);
 			text = text + " " + texts[1];
 			if (!string.IsNullOrEmpty(texts[2]))
@@ -108,10 +102,7 @@ public class AchievementsNewWindow : BaseMenu
 		else
 		{
 			ACHIEVEMENT achievement = (ACHIEVEMENT)this._achievement;
-			string[] texts = AchievementDesc.list[this._achievement].description[(int)Localization_MelriRo.language].Split(new char[]
-			{
-				'\n'
-			});
+			string[] texts = AchievementDesc.list[this._achievement].description[(int)Localization_MelriRo.language].Split('\n');
 			string text = LocalizedTexts.GetValue(TEXT_ID.SOCIAL_DONE);
 			text = text + " " + texts[1];
 			if (!string.IsNullOrEmpty(texts[2]))

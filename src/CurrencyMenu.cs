@@ -8,17 +8,16 @@ public class CurrencyMenu : BaseMenu
 	public Text medalsCount;
 	public virtual void Start()
 	{
-		// Shows the current values at once, then tracks changes. Delegate.Remove in OnDestroy
-		// matches by target and method, so fresh delegate instances unsubscribe these handlers.
+		// Shows the current values at once, then tracks changes until OnDestroy unsubscribes.
 		this.OnChangeCoins(Upgrade.GetCoins());
-		Upgrade.onChangeCoins = (Action<int>)Delegate.Combine(Upgrade.onChangeCoins, new Action<int>(this.OnChangeCoins));
+		Upgrade.onChangeCoins += this.OnChangeCoins;
 		this.OnChangeMedals(Upgrade.GetMedals());
-		Upgrade.onChangeMedals = (Action<int>)Delegate.Combine(Upgrade.onChangeMedals, new Action<int>(this.OnChangeMedals));
+		Upgrade.onChangeMedals += this.OnChangeMedals;
 	}
 	public virtual void OnDestroy()
 	{
-		Upgrade.onChangeCoins = (Action<int>)Delegate.Remove(Upgrade.onChangeCoins, new Action<int>(this.OnChangeCoins));
-		Upgrade.onChangeMedals = (Action<int>)Delegate.Remove(Upgrade.onChangeMedals, new Action<int>(this.OnChangeMedals));
+		Upgrade.onChangeCoins -= this.OnChangeCoins;
+		Upgrade.onChangeMedals -= this.OnChangeMedals;
 	}
 	protected virtual void OnChangeCoins(int value)
 	{

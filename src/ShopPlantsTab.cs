@@ -32,11 +32,11 @@ public class ShopPlantsTab : MonoBehaviour
 			int level = Upgrade.GetValue(ShopPlantsTab.adapter[index]);
 			// Picks one of two ShopDesc entries per plant: locked or level 0 uses the first, any
 			// higher level the second. For example, index 3 at level 2 gives 6 + 1 = 7.
-			int descriptionIndex = (index * 2) + global::UnityEngine.Mathf.Min(global::UnityEngine.Mathf.Max(level, 0), 1);
+			int descriptionIndex = (index * 2) + Mathf.Min(Mathf.Max(level, 0), 1);
 			ShopPlantsSlot slot = this.slots[index];
 			// Splits on newline. The text needs at least four lines: a caption and three
 			// description lines.
-			string[] description = ShopDesc.list[descriptionIndex].description[(int)Localization_MelriRo.language].Split(new char[]{Convert.ToChar(10)});
+			string[] description = ShopDesc.list[descriptionIndex].description[(int)Localization_MelriRo.language].Split('\n');
 			slot.caption.text = description[0];
 			slot.description[0].text = description[1];
 			if (level < 0)
@@ -48,12 +48,12 @@ public class ShopPlantsTab : MonoBehaviour
 			slot.description[1].text = description[2];
 			slot.description[2].text = description[3];
 			slot.price.text = ShopDesc.list[descriptionIndex].price;
-			slot.icons[0].sprite = this.backIconSprites[global::UnityEngine.Mathf.Max(level, 0)];
-			slot.icons[1].sprite = this.frontIconSprites[global::UnityEngine.Mathf.Max(level, 0)];
+			slot.icons[0].sprite = this.backIconSprites[Mathf.Max(level, 0)];
+			slot.icons[1].sprite = this.frontIconSprites[Mathf.Max(level, 0)];
 			// True for locked or maxed (level 2 or more) plants. These cannot be bought, so the
 			// button and foldout are turned off.
 			bool notForSale = ((level < 0) || (level >= 2));
-			slot.back.sprite = this.backSprites[notForSale != false ? 1 : 0];
+			slot.back.sprite = this.backSprites[notForSale ? 1 : 0];
 			int disableIndex = 0;
 			while (disableIndex < slot.toDisable.Length)
 			{
@@ -61,7 +61,7 @@ public class ShopPlantsTab : MonoBehaviour
 				disableIndex++;
 			}
 			slot.soldOut.gameObject.SetActive(level >= 2);
-			((Selectable)slot.GetComponent<ButtonOnlyLeft>()).interactable = !notForSale;
+			slot.GetComponent<ButtonOnlyLeft>().interactable = !notForSale;
 			slot.foldout.gameObject.SetActive(!notForSale);
 		}
 		// Only seven plants exist, so slots 7 and 8 are hidden. The slots array must hold at least
@@ -92,12 +92,12 @@ public class ShopPlantsTab : MonoBehaviour
 			ShopPlantsSlot slot = this.slots[slotIndex];
 			// Inactive slots take no space. Example: three collapsed slots give offset 3 × (188 +
 			// 8) = 588.
-			if (slot.gameObject.activeInHierarchy != false)
+			if (slot.gameObject.activeInHierarchy)
 			{
 				slot.GetComponent<RectTransform>().anchoredPosition = new Vector2(0f, -offset);
 				// This compares against the slot's own index field, not its position in the array.
 				height = ((this._selectedSlot == slot.index) ? 332 : 188);
-				Vector2 sizeDelta = new Vector2(0f, (float)height);
+				Vector2 sizeDelta = new Vector2(0f, height);
 				slot.GetComponent<RectTransform>().sizeDelta = sizeDelta;
 				offset += sizeDelta.y + 8f;
 				int textIndex;

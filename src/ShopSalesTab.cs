@@ -67,7 +67,7 @@ public class ShopSalesTab : MonoBehaviour
 			{
 				// Only slot 0 has an offer, taken from ShopDesc entry 35. It stays hidden once
 				// doubleCoins is set.
-				description = ShopDesc.list[35].description[(int)Localization_MelriRo.language].Split(new char[]{Convert.ToChar(10)});
+				description = ShopDesc.list[35].description[(int)Localization_MelriRo.language].Split('\n');
 				slot.price.text = ShopDesc.list[35].price;
 				visible = !Upgrade.doubleCoins;
 			}
@@ -108,7 +108,7 @@ public class ShopSalesTab : MonoBehaviour
 		for (slotIndex = 0; slotIndex < this.slots.Length; slotIndex++)
 		{
 			ShopPowerupsSlot slot = this.slots[slotIndex];
-			if (slot.gameObject.activeInHierarchy != false)
+			if (slot.gameObject.activeInHierarchy)
 			{
 				slot.GetComponent<RectTransform>().anchoredPosition = new Vector2(0f, -offset);
 				offset += slot.GetComponent<RectTransform>().sizeDelta.y + 8f;
