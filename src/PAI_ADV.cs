@@ -277,7 +277,7 @@ public class PAI_ADV : MonoBehaviour
         AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
         jo.Call("loadBannerAd", adId);
       }
-      else if (adId == 0)
+      else if (adId == ShowName.INTERSTITIAL)
       {//插屏
         int OpenCount = PlayerPrefs.GetInt("open_count", 0);
         if (OpenCount < 0)

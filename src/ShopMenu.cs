@@ -356,9 +356,9 @@ public class ShopMenu : CurrencyMenu
                switch (type)
                {
                    case BUY_TYPE.COINS:
-                       // The coin pack index doubles as the text offset from entry 21 and as the
+                       // The coin pack index doubles as the text offset from COINS_10 and as the
                        // store item index.
-                       stringIndex = 21 + value;
+                       stringIndex = (int)SHOP_ITEM.COINS_10 + value;
 
                        successType = SuccessMenu.SUCCESS_TYPE.COINS;
 
@@ -435,8 +435,8 @@ public class ShopMenu : CurrencyMenu
                 waitMenu.BuyItem((MelriRo_ITEM)value, action);
                 break;
             case BUY_TYPE.MEDALS:
-                // Medal store items follow 18 other entries, so medal 0 is item 18.
-                waitMenu.BuyItem((MelriRo_ITEM)(value + 18), action);
+                // Medal 0 is the STACK store item.
+                waitMenu.BuyItem(MelriRo_ITEM.STACK + value, action);
                 break;
             case BUY_TYPE.COINS_DOUBLE:
                  waitMenu.BuyItem(MelriRo_ITEM.DOUBLE, action);
