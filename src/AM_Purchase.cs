@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using UnityEngine;
 
-public class AM_Purchase
+public class AM_Purchase : object
 {
 	private static bool _wasInit;
 
@@ -24,6 +24,11 @@ public class AM_Purchase
 	private static bool[] _wasBought;
 
 	public static event Action<string[]> productPricesReceived;
+
+	public AM_Purchase() : base()
+	{
+		return;
+	}
 
 	public static AM_INIT_ERROR Init(Action<bool> callback)
 	{
@@ -52,24 +57,24 @@ public class AM_Purchase
 			return AM_BUY_ERROR.WASNT_INIT;
 		}
 		AM_Purchase._purchaseResultCallback += callback;
-		string productId = AM_Purchase._items[item];
+		string text = AM_Purchase._items[item];
 		if (!string.IsNullOrEmpty(AM_Purchase._publicKey))
 		{
-			GoogleIAB.purchaseProduct(productId);
+			GoogleIAB.purchaseProduct(text);
 		}
 		else
 		{
-			AmazonIAP.initiatePurchaseRequest(productId);
+			AmazonIAP.initiatePurchaseRequest(text);
 		}
-		AM_Purchase._itemId = productId;
+		AM_Purchase._itemId = text;
 		return AM_BUY_ERROR.OK;
 	}
 
 	private static void purchaseSucceededEvent(GooglePurchase purchase)
 	{
 		Debug.Log("purchaseSucceededEvent: " + purchase.productId);
-		int index = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == purchase.productId);
-		if (index < 7 || (index >= 11 && index < 21))
+		int num = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == purchase.productId);
+		if (num < 7 || (num >= 11 && num < 21))
 		{
 			GoogleIAB.consumeProduct(purchase.productId);
 		}
@@ -77,7 +82,7 @@ public class AM_Purchase
 		{
 			if (AM_Purchase._purchaseResultCallback != null)
 			{
-				AM_Purchase._purchaseResultCallback(purchase.purchaseState == GooglePurchase.GooglePurchaseState.Purchased, index);
+				AM_Purchase._purchaseResultCallback(purchase.purchaseState == GooglePurchase.GooglePurchaseState.Purchased, num);
 			}
 			AM_Purchase._purchaseResultCallback = null;
 		}
@@ -91,8 +96,8 @@ public class AM_Purchase
 	private static void purchaseFailedEvent(string error)
 	{
 		Debug.Log("purchaseFailedEvent: " + error);
-		int index = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == AM_Purchase._itemId);
-		if (index < 7 || (index >= 11 && index < 21))
+		int num = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == AM_Purchase._itemId);
+		if (num < 7 || (num >= 11 && num < 21))
 		{
 			GoogleIAB.consumeProduct(AM_Purchase._itemId);
 		}
@@ -150,34 +155,34 @@ public class AM_Purchase
 		{
 			for (int i = 0; i < googlePurchase.Count; i++)
 			{
-				int index = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == googlePurchase[i].productId);
-				if (index > 0)
+				int num = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == googlePurchase[i].productId);
+				if (num > 0)
 				{
-					AM_Purchase._wasBought[index] = true;
+					AM_Purchase._wasBought[num] = true;
 				}
 			}
-			string[] prices = new string[AM_Purchase._items.Length];
+			string[] array = new string[AM_Purchase._items.Length];
 			foreach (GoogleSkuInfo current in googleSkuInfo)
 			{
 				for (int j = 0; j < AM_Purchase._items.Length; j++)
 				{
 					if (AM_Purchase._items[j] == current.productId)
 					{
-						string price = current.price.Replace("\u00A0", " ");
-						if (price.IndexOf("$") >= 0 || price.IndexOf("€") >= 0)
+						string text = current.price.Replace("\u00A0", " ");
+						if (text.IndexOf("$") >= 0 || text.IndexOf("€") >= 0)
 						{
-							prices[j] = price;
+							array[j] = text;
 						}
 						else
 						{
-							prices[j] = new Regex("[0-9]+([\\.,][0-9]+)?", RegexOptions.IgnoreCase).Match(price).Value;
+							array[j] = new Regex("[0-9]+([\\.,][0-9]+)?", RegexOptions.IgnoreCase).Match(text).Value;
 						}
 					}
 				}
 			}
 			if (AM_Purchase.productPricesReceived != null)
 			{
-				AM_Purchase.productPricesReceived(prices);
+				AM_Purchase.productPricesReceived(array);
 			}
 			if (AM_Purchase._initResultCallback != null)
 			{
@@ -228,20 +233,20 @@ public class AM_Purchase
 
 	private static void onPurchaseFailedEvent(string error)
 	{
-		int index = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == AM_Purchase._itemId);
+		int num = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == AM_Purchase._itemId);
 		if (AM_Purchase._purchaseResultCallback != null)
 		{
-			AM_Purchase._purchaseResultCallback(error == "Already Entitled", index);
+			AM_Purchase._purchaseResultCallback(error == "Already Entitled", num);
 		}
 		AM_Purchase._purchaseResultCallback = null;
 	}
 
 	private static void onPurchaseUpdatesResponseEvent(AmazonReceipt receipt)
 	{
-		int index = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == receipt.sku);
+		int num = Array.FindIndex<string>(AM_Purchase._items, (string element) => element == receipt.sku);
 		if (AM_Purchase._purchaseResultCallback != null)
 		{
-			AM_Purchase._purchaseResultCallback(true, index);
+			AM_Purchase._purchaseResultCallback(true, num);
 		}
 		AM_Purchase._purchaseResultCallback = null;
 	}

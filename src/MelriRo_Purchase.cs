@@ -7,6 +7,11 @@ public class MelriRo_Purchase : AM_Purchase
 
 	public static Action<bool, int> purchaseCallback;
 
+	public MelriRo_Purchase() : base()
+	{
+		return;
+	}
+
 	public static void BuyItem(MelriRo_ITEM item, Action<bool, int> callback)
 	{
 		Debug.Log("product=" + item);

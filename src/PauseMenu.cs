@@ -64,7 +64,7 @@ public class PauseMenu : BaseMenu
 										// Adds the purchased medals minus the 2 a refill costs,
 										// since the earlier SpendMedals(2) failed and charged
 										// nothing.
-										Upgrade.AddMedals(CONST.MEDAL_PRICE[value1 - (int)MelriRo_ITEM.STACK]- 2);
+										Upgrade.AddMedals(CONST.MEDAL_PRICE[value1 - 18]- 2);
 										
 										Upgrade.SetMaxLifes();
 										_Restart();

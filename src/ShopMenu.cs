@@ -435,8 +435,8 @@ public class ShopMenu : CurrencyMenu
                 waitMenu.BuyItem((MelriRo_ITEM)value, action);
                 break;
             case BUY_TYPE.MEDALS:
-                // Medal 0 is the STACK store item.
-                waitMenu.BuyItem(MelriRo_ITEM.STACK + value, action);
+                // Medal store items follow 18 other entries, so medal 0 is item 18.
+                waitMenu.BuyItem((MelriRo_ITEM)(value + 18), action);
                 break;
             case BUY_TYPE.COINS_DOUBLE:
                  waitMenu.BuyItem(MelriRo_ITEM.DOUBLE, action);
